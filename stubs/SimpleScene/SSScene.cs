@@ -61,8 +61,9 @@ namespace SimpleScene
 
         internal void Render()
         {
-            SSCameraThirdPerson camera = ActiveCamera as SSCameraThirdPerson;
-            if (camera == null || camera.FollowTarget == null)
+            // the camera is made on load; it has nothing to look at until FollowTarget is set
+            SSCameraThirdPerson camera = (SSCameraThirdPerson)ActiveCamera;
+            if (camera.FollowTarget == null)
                 return;
 
             Matrix4 view = camera.ViewMatrix();
