@@ -54,9 +54,12 @@ namespace Archives
 
         internal void ExportAll()
         {
+            string folder = Path.GetFullPath(StringTable.GetString15() + archiveName + StringTable.GetString10());
             foreach (var entry in archive.Entries)
             {
-                string path = StringTable.GetString15() + archiveName + StringTable.GetString10() + entry.Key;
+                string path = Path.GetFullPath(folder + entry.Key);
+                if (!path.StartsWith(folder, StringComparison.Ordinal))
+                    continue;
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllBytes(path, entry.Value);
             }

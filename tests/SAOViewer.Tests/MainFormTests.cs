@@ -36,8 +36,8 @@ namespace Archives.Tests
         [Fact]
         public void ExportAllWritesEachEntryUnderExport()
         {
-            byte[] archive = Build.Ofs3(new[] { Encoding.ASCII.GetBytes("model"), Encoding.ASCII.GetBytes("text") },
-                new[] { "chara/body.dae", "note.txt" });
+            byte[] archive = Build.Ofs3(new[] { Encoding.ASCII.GetBytes("model"), Encoding.ASCII.GetBytes("text"), Encoding.ASCII.GetBytes("out") },
+                new[] { "chara/body.dae", "note.txt", "../../../../out.txt" });
             string path = WriteArchive("pack.ofs3", archive);
             var form = new MainForm();
             form.OpenArchive(path);
@@ -47,6 +47,7 @@ namespace Archives.Tests
 
             Assert.Equal("model", File.ReadAllText("Export/pack/(1)_chara/body.dae"));
             Assert.Equal("text", File.ReadAllText("Export/pack/(2)_note.txt"));
+            Assert.False(File.Exists("out.txt"));
         }
 
         [Fact]
