@@ -60,32 +60,32 @@ namespace Archives
                 return;
             foreach(var msh in Meshes)
             {
-                SSVertex_PosNormTex[] veertxs = new SSVertex_PosNormTex[msh.get_UvSetCount()];
-                var x = msh.get_Positions();
-                var nroms = msh.get_Normals();
-                var uves = msh.get_TexCoords();
+                SSVertex_PosNormTex[] vertices = new SSVertex_PosNormTex[msh.get_UvSetCount()];
+                var positions = msh.get_Positions();
+                var normals = msh.get_Normals();
+                var texCoords = msh.get_TexCoords();
                 for(int i = 0; i < msh.get_UvSetCount(); i++)
                 {
-                    var z = i * 3;
-                    var rv = i * 2;
+                    var positionIndex = i * 3;
+                    var texCoordIndex = i * 2;
 
-                    var hf = new Vector3(x[z], x[z+1], x[z+2]);
+                    var position = new Vector3(positions[positionIndex], positions[positionIndex+1], positions[positionIndex+2]);
 
-                    Vector3 tmr2 = new Vector3(hf.Length);
-                    Vector2 tmr3 = new Vector2(hf.Length);
-                    if (hf.Y > max_height)
-                        max_height = hf.Y;
+                    Vector3 normal = new Vector3(position.Length);
+                    Vector2 texCoord = new Vector2(position.Length);
+                    if (position.Y > max_height)
+                        max_height = position.Y;
                     if (msh.get_IsSkinned())
-                        tmr2 = new Vector3(nroms[z], nroms[z+1], nroms[z+2]);
+                        normal = new Vector3(normals[positionIndex], normals[positionIndex+1], normals[positionIndex+2]);
                     if (msh.get_IsIndexed())
-                        tmr3 = new Vector2(uves[rv], uves[rv+1]);
+                        texCoord = new Vector2(texCoords[texCoordIndex], texCoords[texCoordIndex+1]);
 
-                    veertxs[i] = new SSVertex_PosNormTex(hf, tmr2, tmr3);
+                    vertices[i] = new SSVertex_PosNormTex(position, normal, texCoord);
                 }
 
-                SSVertexBuffer<SSVertex_PosNormTex> vater = new SSVertexBuffer<SSVertex_PosNormTex>(veertxs, BufferUsageHint.StaticDraw);
-                SSIndexBuffer indexs = new SSIndexBuffer(msh.get_Indices().ToArray(), vater, BufferUsageHint.StaticDraw);
-                SSObject scobj = new SSObjectMesh(new SSIndexedMesh<SSVertex_PosNormTex>(vater, indexs));
+                SSVertexBuffer<SSVertex_PosNormTex> vertexBuffer = new SSVertexBuffer<SSVertex_PosNormTex>(vertices, BufferUsageHint.StaticDraw);
+                SSIndexBuffer indexBuffer = new SSIndexBuffer(msh.get_Indices().ToArray(), vertexBuffer, BufferUsageHint.StaticDraw);
+                SSObject scobj = new SSObjectMesh(new SSIndexedMesh<SSVertex_PosNormTex>(vertexBuffer, indexBuffer));
 
                 main3dScene.AddObject(scobj);
             }
