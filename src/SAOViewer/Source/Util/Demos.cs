@@ -32,14 +32,14 @@ namespace Archives
             FollowObject fcam_cent = new FollowObject();
             main3dScene.AddObject(fcam_cent);
             fcam_cent.Pos = main3dScene.objects[0].Pos;
-            fcam_cent.Pos += (new Vector3 (0.0f,1.0f,0.0f)*max_height) / 2;
+            fcam_cent.Pos += (Vector3.UnitY*max_height) / 2;
             cam3.FollowTarget = fcam_cent;
             cam3.followDistance = max_height * 3;
 
             if(FacingBackward)
-                cam3.Orient(Quaternion.FromAxisAngle(new Vector3(0,1,0), MathHelper.DegreesToRadians(180)));
+                cam3.Orient(Quaternion.FromAxisAngle(Vector3.UnitY, MathHelper.DegreesToRadians(180)));
             else
-                cam3.Orient(Quaternion.FromAxisAngle(new Vector3(0,1,0), 0));
+                cam3.Orient(Quaternion.FromAxisAngle(Vector3.UnitY, 0));
         }
 
         protected override void OnUpdateFrame(FrameEventArgs e)
