@@ -17,7 +17,7 @@ namespace Archives
         private int current_files = 0;
         private void _unpackDeflated(byte[] bytes, string key)
         {
-            bool isSarc = false;
+            bool isArchive = false;
 
             byte[] outValue = null;
 
@@ -33,12 +33,12 @@ namespace Archives
                 // if the identifier string is 'OFS3' then we have nested unpacking to do
                 if (identBytes[0] == 0x4F && identBytes[1] == 0x46 && identBytes[2] == 0x53 && identBytes[3] == 0x33)
                 {
-                    isSarc = true;
+                    isArchive = true;
                 }
             }
 
-            using (var memoryStreamo = new MemoryStream(bytes))
-            using (var gZipStream = new GZipStream(memoryStreamo, CompressionMode.Decompress))
+            using (var memoryStream = new MemoryStream(bytes))
+            using (var gZipStream = new GZipStream(memoryStream, CompressionMode.Decompress))
             {
                 // decompress the data
                 using (MemoryStream msOut = new MemoryStream())
@@ -50,7 +50,7 @@ namespace Archives
             }
 
             // if the data is another archive, unpack generically again
-            if (isSarc && outValue != null)
+            if (isArchive && outValue != null)
             {
                 ParseArchive(outValue);
                 return;
@@ -73,11 +73,11 @@ namespace Archives
                     reader.ReadUInt32();
 
                     //skip setup? I don't know really
-                    ushort unknown1 = reader.ReadUInt16();
+                    ushort nameFlag = reader.ReadUInt16();
                     byte unknown2 = reader.ReadByte();
 
                     //get sequential data flag
-                    byte endian = reader.ReadByte();
+                    byte sequentialFlag = reader.ReadByte();
 
                     //skip the value before the file count
                     reader.ReadUInt32();
@@ -100,17 +100,17 @@ namespace Archives
                         fileLen[i] = reader.ReadUInt32();
 
                         // if the flag is 2, add the name offsets
-                        if (unknown1 == 2)
+                        if (nameFlag == 2)
                             fileNameOff[i] = reader.ReadUInt32() + 0x10;
                     }
 
                     // unpack the files
                     for (int i = 0; i < numfiles; ++i)
                     {
-                        bool isSarc = false;
+                        bool isPacked = false;
 
                         // automatically detect file length if the data is sequential
-                        if (endian == 1)
+                        if (sequentialFlag == 1)
                         {
                             if (fileDataOff[i] != 0 && i == numfiles - 1)
                             {
@@ -125,7 +125,7 @@ namespace Archives
                         // get file nme
                         string fname = null;
 
-                        if (unknown1 == 2)
+                        if (nameFlag == 2)
                         {
                             ms.Seek(fileNameOff[i], System.IO.SeekOrigin.Begin);
 
@@ -152,7 +152,7 @@ namespace Archives
                         // if we need to unpack the file, put it through the filter
                         if (fileOut.Length > 4)
                         {
-                            isSarc = true;
+                            isPacked = true;
                             if (fileOut[0] == 0x1f && fileOut[1] == 0x8b && fileOut[2] == 0x08)
                             {
                                 _unpackDeflated(fileOut, fname);
@@ -165,11 +165,11 @@ namespace Archives
                             }
                             else
                             {
-                                isSarc = false;
+                                isPacked = false;
                             }
                         }
 
-                        if (!isSarc)
+                        if (!isPacked)
                         {
                             Entries.Add(fname, fileOut);
                         }
