@@ -20,24 +20,24 @@ namespace Archives
                 reader.BaseStream.Seek(0x8, System.IO.SeekOrigin.Begin);
 
                 int uncompressedSize = reader.ReadInt32();
-                int unk = reader.ReadInt32(); //offset of the header block
+                int headerOffset = reader.ReadInt32(); //offset of the header block
                 output = new byte[uncompressedSize + 0x100]; //overhead
 
-                Array.Copy(input, unk + 0x10, output, 0, 0x100); //copy the header block
+                Array.Copy(input, headerOffset + 0x10, output, 0, 0x100); //copy the header block
 
                 int inPos = input.Length - 0x100 - 1;
                 int outPos = 0x100 + uncompressedSize - 1;
 
                 byte head = 0;
                 int mask = 0;
-                int code = 0;
+                int written = 0;
                 int[] lengthBits = new int[] { 2, 3, 5, 8 };
 
-                while (code < uncompressedSize) //Cannot go over actual output
+                while (written < uncompressedSize) //Cannot go over actual output
                 {
                     if (read_stream_bits(input, ref inPos, ref head, ref mask, 1) > 0) //LZ on output
                     {
-                        int copyPos = outPos - code + read_stream_bits(input, ref inPos, ref head, ref mask, 13) + 3;
+                        int copyPos = outPos - written + read_stream_bits(input, ref inPos, ref head, ref mask, 13) + 3;
                         int copyLen = 3;
 
                         int step = 0;
@@ -63,14 +63,14 @@ namespace Archives
 
                         for (var j = 0; j < copyLen; j++)
                         {
-                            output[outPos - code] = output[copyPos--];
-                            code++;
+                            output[outPos - written] = output[copyPos--];
+                            written++;
                         }
                     }
                     else //Raw byte
                     {
-                        output[outPos - code] = (byte)read_stream_bits(input, ref inPos, ref head, ref mask, 8);
-                        code++;
+                        output[outPos - written] = (byte)read_stream_bits(input, ref inPos, ref head, ref mask, 8);
+                        written++;
                     }
                 }
             }
