@@ -1,9 +1,7 @@
-using System.Runtime.InteropServices;
 using System.Text;
 
 namespace Resources
 {
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     internal class StringTable
 	{
 		internal static byte[] EncodedData;
@@ -470,7 +468,7 @@ namespace Resources
 			StringTable.CachedStrings = new string[101];
 			for (int i = 0; i < StringTable.EncodedData.Length; i++)
 			{
-				StringTable.EncodedData[i] = (byte)((int)StringTable.EncodedData[i] ^ i ^ 170);
+				StringTable.EncodedData[i] = (byte)(StringTable.EncodedData[i] ^ i ^ 170);
 			}
 		}
     }
